@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Linq;
 using Microsoft.LightSwitch;
 using Microsoft.LightSwitch.Framework;
@@ -19,7 +19,7 @@ namespace ApplicationData.Implementation
 	[System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
 	[EdmEntityTypeAttribute(NamespaceName="LightSwitchApplication", Name="Inventory")]
 	[System.Diagnostics.DebuggerNonUserCode()]
-	public class Inventory : global::System.Data.Objects.DataClasses.EntityObject, global::LightSwitchApplication.Inventory.DetailsClass.IImplementation, global::Microsoft.LightSwitch.Internal.IEntityImplementation
+	public class Inventory : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject, global::LightSwitchApplication.Inventory.DetailsClass.IImplementation, global::Microsoft.LightSwitch.Internal.IEntityImplementation
 	{
 		#region Factory Method
 	

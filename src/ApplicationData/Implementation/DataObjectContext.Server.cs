@@ -1,9 +1,9 @@
 #pragma warning disable 1591
 
 namespace ApplicationData.Implementation {
-    using System.Data.EntityClient;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Xml.Serialization;
     
     
