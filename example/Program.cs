@@ -24,19 +24,20 @@ public static class Host
 
     /// <summary>
     /// Starts the application that the server assembly holds: its parts are found by MEF composition,
-    /// its definition is read from its model fragments, and its modules are started by name.
+    /// its definition is read from its model fragments, and the module that the model loader is named
+    /// for is started by the module factory of that name.
     /// </summary>
     public static IServerApplication Start(Assembly serverAssembly)
     {
         DbConfiguration.LoadConfiguration(typeof(Host).Assembly);
         var container = new CompositionContainer(new AssemblyCatalog(serverAssembly));
         var loader = container.GetExports<IModuleDefinitionLoader, IDictionary<string, object>>().Single();
-        var definition = ModelLoader.Load(loader.Value, (string)loader.Metadata["Name"]);
+        var name = (string)loader.Metadata["Name"];
+        var definition = ModelLoader.Load(loader.Value, name);
         var application = container.GetExportedValue<IServerApplicationFactory>().CreateApplication(definition, new Dispatcher());
         container.SatisfyImportsOnce(application);
-        foreach (var module in definition.Modules)
-            container.GetExports<IModuleFactory, IDictionary<string, object>>()
-                .Single(f => module.Name.Equals(f.Metadata["Name"])).Value.GetModule(module);
+        container.GetExports<IModuleFactory, IDictionary<string, object>>().Single(f => name.Equals(f.Metadata["Name"]))
+            .Value.GetModule(definition.Modules.Single(m => m.Name == name));
         return application;
     }
 }
@@ -74,11 +75,7 @@ public static class Program
                 {
                     var item = data.Inventories.AddNew();
                     item.ItemName = args[1];
-                    item.ItemQuantity = int.Parse(args[2]);
-                    item.ItemLocation = args[3];
-                    item.DateUpdated = DateTime.Now;
-                    data.SaveChanges();
-                    return Show(item);
+                    return Save(data, item, args);
                 });
             case "list":
                 return Request(data => string.Join(Environment.NewLine, data.Inventories.Select(Show)));
@@ -87,15 +84,7 @@ public static class Program
             case "find":
                 return Request(data => data.Inventories_SingleOrDefault(Id()) is Inventory item ? Show(item) : $"No item {Id()}.");
             case "update":
-                return Request(data =>
-                {
-                    var item = data.Inventories_Single(Id());
-                    item.ItemQuantity = int.Parse(args[2]);
-                    item.ItemLocation = args[3];
-                    item.DateUpdated = DateTime.Now;
-                    data.SaveChanges();
-                    return Show(item);
-                });
+                return Request(data => Save(data, data.Inventories_Single(Id()), args));
             case "delete":
                 return Request(data =>
                 {
@@ -110,6 +99,16 @@ public static class Program
 
     static string Request(Func<ApplicationDataService, string> request) =>
         new ApplicationDataDataService().Execute(service => request((ApplicationDataService)service));
+
+    /// <summary>Sets the quantity and location given after the name or id, and saves.</summary>
+    static string Save(ApplicationDataService data, Inventory item, string[] args)
+    {
+        item.ItemQuantity = int.Parse(args[2]);
+        item.ItemLocation = args[3];
+        item.DateUpdated = DateTime.Now;
+        data.SaveChanges();
+        return Show(item);
+    }
 
     static string Show(Inventory item) =>
         $"{item.Id}\t{item.ItemName}\t{item.ItemQuantity}\t{item.ItemLocation}\t{item.DateUpdated:yyyy-MM-dd HH:mm:ss}";

@@ -107,12 +107,10 @@ namespace Microsoft.LightSwitch.Framework.Server
         protected ServerApplication(IServiceApplicationDefinition applicationDefinition, IDispatcher logicDispatcher)
         {
             Definition = applicationDefinition;
-            Dispatcher = logicDispatcher;
             Instance = this;
         }
 
         public IServiceApplicationDefinition Definition { get; }
-        public IDispatcher Dispatcher { get; }
     }
 
     public abstract class ServerApplication<TApplication, TDetails> : ServerApplication

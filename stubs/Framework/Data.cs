@@ -238,14 +238,14 @@ namespace Microsoft.LightSwitch.Framework.Base
             {
                 var context = Details.Implementation.ObjectContext;
                 var changes = context.ObjectStateManager.GetObjectStateEntries(EntityState.Added | EntityState.Modified | EntityState.Deleted)
-                    .Select(e => (Kind: e.State == EntityState.Added ? 0 : e.State == EntityState.Modified ? 1 : 2,
+                    .Select(e => (State: e.State, Kind: e.State == EntityState.Added ? 0 : e.State == EntityState.Modified ? 1 : 2,
                         Entity: (IEntityHost)((IEntityImplementation)e.Entity).Host))
                     .ToList();
-                foreach (var (kind, entity) in changes)
+                foreach (var (state, kind, entity) in changes)
                 {
                     var hooks = DetailsEntry.Find(GetType(), entity.EntitySetName);
                     if (hooks?.Call((int)SetHook.CanInsert + kind, this) is false)
-                        throw new UnauthorizedAccessException($"{(EntityState)(4 << kind)} on {entity.EntitySetName} is not allowed.");
+                        throw new UnauthorizedAccessException($"{state} on {entity.EntitySetName} is not allowed.");
                     if (kind < 2)
                     {
                         var results = new EntitySetValidationResultsBuilder();
@@ -257,7 +257,7 @@ namespace Microsoft.LightSwitch.Framework.Base
                     hooks?.Call((int)SetHook.Inserting + 2 * kind, this, entity);
                 }
                 context.SaveChanges();
-                foreach (var (kind, entity) in changes)
+                foreach (var (_, kind, entity) in changes)
                     DetailsEntry.Find(GetType(), entity.EntitySetName)?.Call((int)SetHook.Inserted + 2 * kind, this, entity);
                 operation?.Call((int)OperationHook.Executed, this, arguments);
             }
