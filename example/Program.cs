@@ -57,7 +57,8 @@ public static class Program
         }
         catch (Exception e)
         {
-            Console.Error.WriteLine(e.GetBaseException().Message);
+            for (var error = e; error != null; error = error.InnerException)
+                Console.Error.WriteLine(error.Message);
             return 1;
         }
     }
