@@ -50,6 +50,7 @@ public class DataServiceTests
             Assert.Same(data.Inventories_Single(id), data.Inventories_SingleOrDefault(id));
             Assert.Throws<InvalidOperationException>(() => data.Inventories_Single(-1));
             Assert.Null(data.Inventories_SingleOrDefault(-1));
+            Assert.Null(data.Inventories_SingleOrDefault(null));
         }
     }
 

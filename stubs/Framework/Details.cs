@@ -338,7 +338,7 @@ namespace Microsoft.LightSwitch.Details.Framework
 
     /// <summary>
     /// A query named EntitySet_Single or EntitySet_SingleOrDefault: the entity of that set whose key
-    /// properties equal the arguments.
+    /// properties equal the arguments; a null argument matches none.
     /// </summary>
     public class CreateScalarQueryMethod<TDataService, TDetails, TEntity> : DetailsItem<TDetails, CreateScalarQueryMethod<TDataService, TDetails, TEntity>>
         where TDataService : DataService<TDataService, TDetails>
@@ -355,7 +355,7 @@ namespace Microsoft.LightSwitch.Details.Framework
             string name = ItemEntry.Name;
             int split = name.LastIndexOf('_');
             var set = (DataServiceEntitySetProperty<TDataService, TDetails, TEntity>)DetailsEntry.Find(typeof(TDetails), name.Substring(0, split)).GetItem(Details);
-            var items = set.Value.Query(p => p.Type.GetProperties()
+            var items = arguments.Contains(null) ? new List<TEntity>() : set.Value.Query(p => p.Type.GetProperties()
                 .Where(k => k.GetCustomAttribute<EdmScalarPropertyAttribute>()?.EntityKeyProperty == true)
                 .Select((k, i) => (Expression)Expression.Equal(Expression.Property(p, k), Expression.Constant(arguments[i], k.PropertyType)))
                 .Aggregate(Expression.AndAlso));
