@@ -28,8 +28,7 @@ namespace LightSwitchApplication
         }
 
         /// <summary>
-        /// Hides the base Current with a typed view; the cast always succeeds because the factory
-        /// only ever creates this Application type.
+        /// Hides the base Current with this Application type, the only one the factory creates.
         /// </summary>
         [DebuggerNonUserCode()]
         public new static global::LightSwitchApplication.Application Current
@@ -38,7 +37,7 @@ namespace LightSwitchApplication
             {
                 // Returns whatever instance the hosting framework holds as current, so it reflects
                 // the application the host created, not a new one.
-                return ((global::LightSwitchApplication.Application)(ServerApplication<LightSwitchApplication.Application, LightSwitchApplication.Application.DetailsClass>.Current));
+                return ServerApplication<LightSwitchApplication.Application, LightSwitchApplication.Application.DetailsClass>.Current;
             }
         }
 
@@ -95,38 +94,35 @@ namespace LightSwitchApplication
             }
 
             /// <summary>
-            /// Typed view of base.Properties; the cast holds because PropertySet is the type
-            /// argument given to ServerApplicationDetails.
+            /// Typed view of base.Properties: PropertySet is the type argument given to ServerApplicationDetails.
             /// </summary>
             public new DetailsClass.PropertySet Properties
             {
                 get
                 {
-                    return (DetailsClass.PropertySet)base.Properties;
+                    return base.Properties;
                 }
             }
         
             /// <summary>
-            /// Typed view of base.Commands; the cast holds because CommandSet is the type argument
-            /// given to ServerApplicationDetails.
+            /// Typed view of base.Commands: CommandSet is the type argument given to ServerApplicationDetails.
             /// </summary>
             public new DetailsClass.CommandSet Commands
             {
                 get
                 {
-                    return (DetailsClass.CommandSet)base.Commands;
+                    return base.Commands;
                 }
             }
         
             /// <summary>
-            /// Typed view of base.Methods; the cast holds because MethodSet is the type argument
-            /// given to ServerApplicationDetails.
+            /// Typed view of base.Methods: MethodSet is the type argument given to ServerApplicationDetails.
             /// </summary>
             public new DetailsClass.MethodSet Methods
             {
                 get
                 {
-                    return (DetailsClass.MethodSet)base.Methods;
+                    return base.Methods;
                 }
             }
 

@@ -53,7 +53,7 @@ namespace LightSwitchApplication
             // of a direct lookup.
             global::Microsoft.LightSwitch.Details.Framework.CreateScalarQueryMethod<global::LightSwitchApplication.ApplicationData, global::LightSwitchApplication.ApplicationData.DetailsClass, global::LightSwitchApplication.Inventory> queryMethod = base.Details.Methods.Inventories_Single;
             // The id is passed as a one-element argument array; a null id is passed on as is.
-            var invocation = (global::Microsoft.LightSwitch.Details.Framework.Base.MethodInvocation<global::LightSwitchApplication.ApplicationData, global::LightSwitchApplication.ApplicationData.DetailsClass, global::LightSwitchApplication.Inventory>)queryMethod.CreateInvocation(new object[] { Id });
+            var invocation = queryMethod.CreateInvocation(new object[] { Id });
             // Executes synchronously on the calling thread and returns the single match for the
             // id.
             return invocation.Execute();
@@ -67,7 +67,7 @@ namespace LightSwitchApplication
             // Same path as Inventories_Single but uses the SingleOrDefault query method.
             global::Microsoft.LightSwitch.Details.Framework.CreateScalarQueryMethod<global::LightSwitchApplication.ApplicationData, global::LightSwitchApplication.ApplicationData.DetailsClass, global::LightSwitchApplication.Inventory> queryMethod = base.Details.Methods.Inventories_SingleOrDefault;
             // The id is passed as a one-element argument array; a null id is passed on as is.
-            var invocation = (global::Microsoft.LightSwitch.Details.Framework.Base.MethodInvocation<global::LightSwitchApplication.ApplicationData, global::LightSwitchApplication.ApplicationData.DetailsClass, global::LightSwitchApplication.Inventory>)queryMethod.CreateInvocation(new object[] { Id });
+            var invocation = queryMethod.CreateInvocation(new object[] { Id });
             // Returns the default, null for this reference type, when no record has the id.
             return invocation.Execute();
         }
@@ -107,26 +107,24 @@ namespace LightSwitchApplication
             }
 
             /// <summary>
-            /// Typed view of base.Methods; the cast holds because MethodSet is the type argument
-            /// given to DataServiceDetails.
+            /// Typed view of base.Methods: MethodSet is the type argument given to DataServiceDetails.
             /// </summary>
             public new MethodSet Methods
             {
                 get
                 {
-                    return (MethodSet)base.Methods;
+                    return base.Methods;
                 }
             }
         
             /// <summary>
-            /// Typed view of base.Properties; the cast holds because PropertySet is the type
-            /// argument given to DataServiceDetails.
+            /// Typed view of base.Properties: PropertySet is the type argument given to DataServiceDetails.
             /// </summary>
             public new PropertySet Properties
             {
                 get
                 {
-                    return (PropertySet)base.Properties;
+                    return base.Properties;
                 }
             }
 
@@ -305,7 +303,7 @@ namespace LightSwitchApplication
             {
                 // The cast relies on the framework supplying a
                 // LightSwitchApplication.DataWorkspace for this service.
-                return ((global::LightSwitchApplication.DataWorkspace)(((global::Microsoft.LightSwitch.Details.Framework.Base.DataServiceDetails<global::LightSwitchApplication.ApplicationData, LightSwitchApplication.ApplicationData.DetailsClass>)(base.Details)).DataWorkspace));
+                return (global::LightSwitchApplication.DataWorkspace)base.Details.DataWorkspace;
             }
         }
 

@@ -46,7 +46,7 @@ namespace LightSwitchApplication
         {
             get
             {
-                return (global::LightSwitchApplication.DataWorkspace)((global::Microsoft.LightSwitch.Framework.Base.ObjectWithDetails<global::Microsoft.LightSwitch.Framework.EntitySet<global::LightSwitchApplication.Inventory>, Microsoft.LightSwitch.Details.Framework.EntitySetDetails<LightSwitchApplication.Inventory>>)Details.EntitySet).Details.DataService.Details.DataWorkspace;
+                return (global::LightSwitchApplication.DataWorkspace)Details.EntitySet.Details.DataService.Details.DataWorkspace;
             }
         }
         
