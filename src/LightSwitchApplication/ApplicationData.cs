@@ -341,32 +341,28 @@ namespace LightSwitchApplication
             /// </summary>
             private static bool __Inventories_CanInsert(global::LightSwitchApplication.ApplicationDataService d)
             {
-                bool r = true;
-                return r;
+                return true;
             }
             /// <summary>
             /// Always true, so any caller may update records.
             /// </summary>
             private static bool __Inventories_CanUpdate(global::LightSwitchApplication.ApplicationDataService d)
             {
-                bool r = true;
-                return r;
+                return true;
             }
             /// <summary>
             /// Always true, so any caller may delete records.
             /// </summary>
             private static bool __Inventories_CanDelete(global::LightSwitchApplication.ApplicationDataService d)
             {
-                bool r = true;
-                return r;
+                return true;
             }
             /// <summary>
             /// Always true, so any caller may read records.
             /// </summary>
             private static bool __Inventories_CanRead(global::LightSwitchApplication.ApplicationDataService d)
             {
-                bool r = true;
-                return r;
+                return true;
             }
             private static void __Inventories_Inserting(global::LightSwitchApplication.ApplicationDataService d, global::LightSwitchApplication.Inventory e)
             {
@@ -397,8 +393,7 @@ namespace LightSwitchApplication
             /// </summary>
             private static System.Linq.Expressions.Expression<System.Func<global::LightSwitchApplication.Inventory, bool>> __Inventories_Filter(global::LightSwitchApplication.ApplicationDataService d)
             {
-                System.Linq.Expressions.Expression<System.Func<global::LightSwitchApplication.Inventory, bool>> r = null;
-                return r;
+                return null;
             }
             /// <summary>
             /// Returns the incoming value unchanged, so the framework's own decision on SaveChanges

@@ -204,8 +204,7 @@ namespace LightSwitchApplication
             /// </summary>
             private static  bool __Inventory_AllowSaveWithErrors(LightSwitchApplication.Inventory e)
             {
-                bool result = false;
-                return result;
+                return false;
             }
 
             /// <summary>
@@ -325,8 +324,7 @@ namespace LightSwitchApplication
 
                 private static  bool _Id_ComputeIsReadOnly(LightSwitchApplication.Inventory e)
                 {
-                    bool result = false;
-                    return result;
+                    return false;
                 }
 
                 private static  void _Id_Validate(LightSwitchApplication.Inventory e, Microsoft.LightSwitch.EntityValidationResultsBuilder results)
@@ -357,8 +355,7 @@ namespace LightSwitchApplication
 
                 private static  bool _RowVersion_ComputeIsReadOnly(LightSwitchApplication.Inventory e)
                 {
-                    bool result = false;
-                    return result;
+                    return false;
                 }
 
                 private static  void _RowVersion_Validate(LightSwitchApplication.Inventory e, Microsoft.LightSwitch.EntityValidationResultsBuilder results)
@@ -389,8 +386,7 @@ namespace LightSwitchApplication
 
                 private static  bool _ItemName_ComputeIsReadOnly(LightSwitchApplication.Inventory e)
                 {
-                    bool result = false;
-                    return result;
+                    return false;
                 }
 
                 private static  void _ItemName_Validate(LightSwitchApplication.Inventory e, Microsoft.LightSwitch.EntityValidationResultsBuilder results)
@@ -421,8 +417,7 @@ namespace LightSwitchApplication
 
                 private static  bool _ItemQuantity_ComputeIsReadOnly(LightSwitchApplication.Inventory e)
                 {
-                    bool result = false;
-                    return result;
+                    return false;
                 }
 
                 private static  void _ItemQuantity_Validate(LightSwitchApplication.Inventory e, Microsoft.LightSwitch.EntityValidationResultsBuilder results)
@@ -453,8 +448,7 @@ namespace LightSwitchApplication
 
                 private static  bool _ItemLocation_ComputeIsReadOnly(LightSwitchApplication.Inventory e)
                 {
-                    bool result = false;
-                    return result;
+                    return false;
                 }
 
                 private static  void _ItemLocation_Validate(LightSwitchApplication.Inventory e, Microsoft.LightSwitch.EntityValidationResultsBuilder results)
@@ -485,8 +479,7 @@ namespace LightSwitchApplication
 
                 private static  bool _DateUpdated_ComputeIsReadOnly(LightSwitchApplication.Inventory e)
                 {
-                    bool result = false;
-                    return result;
+                    return false;
                 }
 
                 private static  void _DateUpdated_Validate(LightSwitchApplication.Inventory e, Microsoft.LightSwitch.EntityValidationResultsBuilder results)
