@@ -185,7 +185,7 @@ namespace LightSwitchApplication
             static DetailsClass()
             {
                 __InventoryEntry = new Microsoft.LightSwitch.Details.Framework.Base.EntityDetails<global::LightSwitchApplication.Inventory, LightSwitchApplication.Inventory.DetailsClass>.Entry(__Inventory_CreateNew, __Inventory_Created, __Inventory_AllowSaveWithErrors);
-                var temp1 = LightSwitchApplication.Inventory.DetailsClass.PropertySetProperties.Id;
+                var idEntry = LightSwitchApplication.Inventory.DetailsClass.PropertySetProperties.Id;
             }
             
             private static  global::LightSwitchApplication.Inventory __Inventory_CreateNew(Microsoft.LightSwitch.Framework.EntitySet<LightSwitchApplication.Inventory> es)

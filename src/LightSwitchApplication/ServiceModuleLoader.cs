@@ -40,7 +40,7 @@ namespace LightSwitchApplication
             // Reads resources from this assembly only, so model files must be embedded here to be
             // found.
             var asm = Assembly.GetExecutingAssembly();
-            List<Stream> loaders = new List<Stream>();
+            List<Stream> streams = new List<Stream>();
             // Every embedded resource name is checked; resources that are not model files are
             // skipped.
             foreach (string resourceName in asm.GetManifestResourceNames())
@@ -51,12 +51,12 @@ namespace LightSwitchApplication
                 {
                     // Streams are opened here and handed to the caller unread; the caller owns
                     // them and must dispose them.
-                    loaders.Add(asm.GetManifestResourceStream(resourceName));
+                    streams.Add(asm.GetManifestResourceStream(resourceName));
                 }
             }
             // Returned as a full list rather than lazily, so all streams are open at once when
             // this method returns.
-            return loaders;
+            return streams;
         }
     }
 }
